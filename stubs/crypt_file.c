@@ -10,5 +10,6 @@ int encrypt_file(unsigned char time_flag, char *in_f, char *out_f)
 	while ((c = getc(in)) != EOF)
 		putc(c ^ (k = k * 6364136223846793005UL + 1) >> 56, out);
 	fclose(in);
-	return ferror(out) | fclose(out);
+	c = ferror(out);
+	return fclose(out) | c;
 }
