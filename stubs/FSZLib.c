@@ -2,7 +2,7 @@
 #include <stdio.h>
 #include <zlib.h>
 
-long CompFile(char *OutputName, char *InputName, long Level, long ProgressFunction)
+int CompFile(char *OutputName, char *InputName, int Level, int ProgressFunction)
 {
 	char mode[] = "wb0", buf[8192];
 	int n;
@@ -15,7 +15,7 @@ long CompFile(char *OutputName, char *InputName, long Level, long ProgressFuncti
 	return gzclose(out) || n;
 }
 
-long DecompFile(char *OutputName, char *InputName, long ProgressFunction)
+int DecompFile(char *OutputName, char *InputName, int ProgressFunction)
 {
 	char buf[8192];
 	int n;

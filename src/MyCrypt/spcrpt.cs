@@ -28,10 +28,10 @@ namespace SpecialCrypt
         }
         
         [DllImport("FSZLib.dll",SetLastError=true,CharSet=CharSet.Ansi, ExactSpelling=true,CallingConvention=CallingConvention.StdCall)]
-        private static extern long CompFile([MarshalAs(UnmanagedType.VBByRefStr)]ref string OutputName,[MarshalAs(UnmanagedType.VBByRefStr)]ref string InputName,long Level,long ProgressFunction);
+        private static extern int CompFile([MarshalAs(UnmanagedType.VBByRefStr)]ref string OutputName,[MarshalAs(UnmanagedType.VBByRefStr)]ref string InputName,int Level,int ProgressFunction);
         
         [DllImport("FSZLib.dll",SetLastError=true,CharSet=CharSet.Ansi, ExactSpelling=true,CallingConvention=CallingConvention.StdCall)]
-        private static extern long DecompFile([MarshalAs(UnmanagedType.VBByRefStr)]ref string OutputName,[MarshalAs(UnmanagedType.VBByRefStr)]ref string InputName,long ProgressFunction);
+        private static extern int DecompFile([MarshalAs(UnmanagedType.VBByRefStr)]ref string OutputName,[MarshalAs(UnmanagedType.VBByRefStr)]ref string InputName,int ProgressFunction);
         
         public static long Compress(string inputfile,string outputfile)
         {
