@@ -12,7 +12,6 @@ namespace SpecialCrypt
             string buffer = in_str;
             string result;
             string pass = "1000";
-            result = "";
             dac0(ref buffer,ref pass);
             result = Microsoft.VisualBasic.Strings.Left(buffer,8);
             return result;
